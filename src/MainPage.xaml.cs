@@ -28,6 +28,9 @@ namespace AphroditePiano
         {
             KeyDown += new KeyEventHandler(KeyBoard_KeyDown);
             KeyUp += new KeyEventHandler(KeyBoard_KeyUp);
+
+            // The tune's sheet: one phrase a line.
+            TxtLyric.Text = convert2Lyric(xIndication.musicVO.PassKey);
         }
 
         /// <summary>
@@ -267,6 +270,14 @@ namespace AphroditePiano
         private void BtnStop_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             autopaly.StopMusic();
+        }
+
+        /// <summary>
+        /// Plays the guide's tune on the keyboard when the play button is released.
+        /// </summary>
+        private void BtnPlay_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            autopaly.PlayMusic(xIndication.musicVO);
         }
 
         /// <summary>
