@@ -116,9 +116,9 @@ namespace AphroditePiano
         //与音乐等速
         void gapTimer_Tick(object sender, EventArgs e)
         {
-            // Each tick shows one note or begins one phrase pause; once keyIndex reaches the last
+            // Each tick shows one note or begins one phrase pause; once keyIndex passes the last
             // position both timers stop and the index resets to zero.
-            if (keyIndex < keys.Length-1)
+            if (keyIndex < keys.Length)
             {
                 if (keys[keyIndex] != "|")
                 {
