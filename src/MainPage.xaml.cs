@@ -12,7 +12,7 @@ namespace AphroditePiano
 {
     public partial class MainPage : UserControl
     {
-        AutoPlayManager autopaly = new AutoPlayManager();
+        AutoPlayManager autoPlay = new AutoPlayManager();
 
         public MainPage()
         {
@@ -269,7 +269,7 @@ namespace AphroditePiano
         /// </summary>
         private void BtnStop_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            autopaly.StopMusic();
+            autoPlay.StopMusic();
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace AphroditePiano
         /// </summary>
         private void BtnPlay_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            autopaly.PlayMusic(xIndication.musicVO);
+            autoPlay.PlayMusic(xIndication.musicVO);
         }
 
         /// <summary>
