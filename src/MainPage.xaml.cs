@@ -286,8 +286,6 @@ namespace AphroditePiano
         /// </summary>
         private string convert2Lyric(string keys)
         {
-            string lyricFormated = "";
-
             //replace some symbol
             keys = keys.Replace(" ", string.Empty);
             // Line breaks and tabs are stripped before "|" becomes a newline, so only phrase marks
@@ -301,9 +299,7 @@ namespace AphroditePiano
 
             keys = keys.Replace("&", string.Empty);
 
-            lyricFormated = keys;
-
-            return lyricFormated;
+            return keys;
         }
     }
 }
